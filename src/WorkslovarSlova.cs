@@ -1,0 +1,12 @@
+using System;
+
+namespace EvroLia
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    [Serializable]
+    public class Слова
+    {
+    }
+}
