@@ -21,8 +21,7 @@ namespace EvroLia
 
         public void DoToz(float X, float Y, float Z)
         {
-            Point3D item = new Point3D((double)X, (double)Y, (double)Z);
-            MaToz.Add(item);
+            MaToz.Add(new Point3D(X, Y, Z));
         }
 
         /// <summary>
@@ -31,8 +30,7 @@ namespace EvroLia
         /// </summary>
         public void DoToz(double X, double Y, double Z)
         {
-            Point3D item = new Point3D((double)((float)X), (double)((float)Y), (double)((float)Z));
-            MaToz.Add(item);
+            MaToz.Add(new Point3D((float)X, (float)Y, (float)Z));
         }
 
         /// <summary>
@@ -40,8 +38,7 @@ namespace EvroLia
         /// </summary>
         public void DoToz(float X, float Y, float Z, int LapPercent)
         {
-            Point3D item = new Point3D((double)X, (double)Y, (double)Z, (float)LapPercent);
-            MaToz.Add(item);
+            MaToz.Add(new Point3D(X, Y, Z, LapPercent));
         }
 
         public List<Point3D> MaToz = new List<Point3D>();

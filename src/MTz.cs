@@ -60,22 +60,22 @@ namespace EvroLia
         [OnSerializing]
         private void OnSerializing(StreamingContext context)
         {
-            Sz = (float)Math.Round((double)Sz, 2);
-            Oz = (float)Math.Round((double)Oz, 2);
-            Niz = (float)Math.Round((double)Niz, 2);
-            Spiz = (float)Math.Round((double)Spiz, 2);
+            Sz = (float)Math.Round(Sz, 2);
+            Oz = (float)Math.Round(Oz, 2);
+            Niz = (float)Math.Round(Niz, 2);
+            Spiz = (float)Math.Round(Spiz, 2);
 
             // The time fields keep 4 decimals while the others keep 2, e.g. 61.234567 becomes
             // 61.2346.
-            Tiz = (double)Math.Round(Tiz, 4);
-            TiRz = (double)Math.Round(TiRz, 4);
+            Tiz = Math.Round(Tiz, 4);
+            TiRz = Math.Round(TiRz, 4);
 
-            UprThrz = (float)Math.Round((double)UprThrz, 2);
-            UprBraz = (float)Math.Round((double)UprBraz, 2);
-            UprHBrz = (float)Math.Round((double)UprHBrz, 2);
-            UprWhez = (float)Math.Round((double)UprWhez, 2);
-            UprScez = (float)Math.Round((double)UprScez, 2);
-            UprNitz = (float)Math.Round((double)UprNitz, 2);
+            UprThrz = (float)Math.Round(UprThrz, 2);
+            UprBraz = (float)Math.Round(UprBraz, 2);
+            UprHBrz = (float)Math.Round(UprHBrz, 2);
+            UprWhez = (float)Math.Round(UprWhez, 2);
+            UprScez = (float)Math.Round(UprScez, 2);
+            UprNitz = (float)Math.Round(UprNitz, 2);
         }
     }
 }

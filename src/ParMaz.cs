@@ -297,23 +297,23 @@ namespace EvroLia
         {
             // The center is also written under the old field names so the oldest reader can still
             // load it. This gives 8 entries without the camera or 14 with it.
-            info.AddValue("X_Pra_ZAD_Nis", (float)Math.Round((double)X_Center, 2));
-            info.AddValue("Y_Pra_ZAD_Nis", (float)Math.Round((double)Y_Center, 2));
-            info.AddValue("_X_Center", (float)Math.Round((double)X_Center, 2));
-            info.AddValue("_Y_Center", (float)Math.Round((double)Y_Center, 2));
+            info.AddValue("X_Pra_ZAD_Nis", (float)Math.Round(X_Center, 2));
+            info.AddValue("Y_Pra_ZAD_Nis", (float)Math.Round(Y_Center, 2));
+            info.AddValue("_X_Center", (float)Math.Round(X_Center, 2));
+            info.AddValue("_Y_Center", (float)Math.Round(Y_Center, 2));
             // Z values keep 4 decimals, X and Y keep 2, and angles keep 1.
-            info.AddValue("_Z_Center", (float)Math.Round((double)Z_Center, 4));
-            info.AddValue("_A_zx", (float)Math.Round((double)_A_zx, 1));
-            info.AddValue("_A_zy", (float)Math.Round((double)_A_zy, 1));
-            info.AddValue("_A_ro", (float)Math.Round((double)_A_ro, 1));
+            info.AddValue("_Z_Center", (float)Math.Round(Z_Center, 4));
+            info.AddValue("_A_zx", (float)Math.Round(_A_zx, 1));
+            info.AddValue("_A_zy", (float)Math.Round(_A_zy, 1));
+            info.AddValue("_A_ro", (float)Math.Round(_A_ro, 1));
             if (bSaveCamera)
             {
-                info.AddValue("_X_CameraLocation", (float)Math.Round((double)_X_CameraLocation, 3));
-                info.AddValue("_Y_CameraLocation", (float)Math.Round((double)_Y_CameraLocation, 3));
-                info.AddValue("_Z_CameraLocation", (float)Math.Round((double)_Z_CameraLocation, 4));
-                info.AddValue("_X_CameraLoockPoint", (float)Math.Round((double)_X_CameraLoockPoint, 3));
-                info.AddValue("_Y_CameraLoockPoint", (float)Math.Round((double)_Y_CameraLoockPoint, 3));
-                info.AddValue("_Z_CameraLoockPoint", (float)Math.Round((double)_Z_CameraLoockPoint, 4));
+                info.AddValue("_X_CameraLocation", (float)Math.Round(_X_CameraLocation, 3));
+                info.AddValue("_Y_CameraLocation", (float)Math.Round(_Y_CameraLocation, 3));
+                info.AddValue("_Z_CameraLocation", (float)Math.Round(_Z_CameraLocation, 4));
+                info.AddValue("_X_CameraLoockPoint", (float)Math.Round(_X_CameraLoockPoint, 3));
+                info.AddValue("_Y_CameraLoockPoint", (float)Math.Round(_Y_CameraLoockPoint, 3));
+                info.AddValue("_Z_CameraLoockPoint", (float)Math.Round(_Z_CameraLoockPoint, 4));
             }
         }
 
