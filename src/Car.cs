@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvroLia
 {
@@ -37,7 +38,7 @@ namespace EvroLia
         /// <summary>
         /// Shared across the process, not per instance.
         /// </summary>
-        public static System.Collections.Generic.List<Машины> СписокМашин = new System.Collections.Generic.List<Машины>();
+        public static List<Машины> СписокМашин = new List<Машины>();
 
         public string FName
         {

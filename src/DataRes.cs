@@ -179,11 +179,11 @@ namespace EvroLia
 
             public string fВремяСектора3 = "0";
 
-            public Результат.LapResult Clone
+            public LapResult Clone
             {
                 get
                 {
-                    return (Результат.LapResult)MemberwiseClone();
+                    return (LapResult)MemberwiseClone();
                 }
             }
         }

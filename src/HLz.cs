@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvroLia
 {
@@ -76,9 +77,9 @@ namespace EvroLia
         /// <summary>
         /// Lists are shared with any copy made by Clone, because MemberwiseClone copies references.
         /// </summary>
-        public System.Collections.Generic.List<MTz> MMTz = new System.Collections.Generic.List<MTz>();
+        public List<MTz> MMTz = new List<MTz>();
 
-        public System.Collections.Generic.List<MTz> MMTz0 = new System.Collections.Generic.List<MTz>();
+        public List<MTz> MMTz0 = new List<MTz>();
 
         public double StPLz;
 

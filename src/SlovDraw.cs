@@ -16,7 +16,7 @@ namespace EvroLia
 			/// <summary>
 			/// Word entries for this translation.
 			/// </summary>
-			public System.Collections.Generic.List<Словарь.Word> sTrans = new System.Collections.Generic.List<Словарь.Word>();
+			public List<Словарь.Word> sTrans = new List<Словарь.Word>();
 			public System.Drawing.Image Картинка;
 		}
 

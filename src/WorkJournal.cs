@@ -11,7 +11,7 @@ namespace EvroLia
         /// Captured once, when the type is first used, and not refreshed afterwards.
         /// </summary>
         [NonSerialized]
-        public static string TimeNOWstr = System.DateTime.Now.ToLongTimeString();
+        public static string TimeNOWstr = DateTime.Now.ToLongTimeString();
 
         public static System.Drawing.Image Скриншот;
 
