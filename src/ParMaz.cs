@@ -284,8 +284,9 @@ namespace EvroLia
         }
 
         /// <summary>
-        /// The count of extra entries ahead of the center fields in GetObjectData. ParMaz2
-        /// subtracts this count to work out how many center and camera fields are present.
+        /// The count of extra entries ahead of the center fields in GetObjectData.
+        /// ReadCenterAndCamera subtracts this count to work out how many center and camera fields
+        /// are present.
         /// </summary>
         private int possibleAddCount = 2;
 
@@ -323,18 +324,18 @@ namespace EvroLia
             // values.
             if (info.MemberCount >= 5)
             {
-                ParMaz2(info, context);
+                ReadCenterAndCamera(info, context);
                 return;
             }
             X_Pra_ZAD_Nis = info.GetSingle("X_Pra_ZAD_Nis");
             Y_Pra_ZAD_Nis = info.GetSingle("Y_Pra_ZAD_Nis");
         }
 
-        private void ParMaz2(SerializationInfo info, StreamingContext context)
+        private void ReadCenterAndCamera(SerializationInfo info, StreamingContext context)
         {
             // Layouts of 6 or 12 entries lack the two extra entries, so the shift adds them back.
             // Examples: 8 gives 6 fields, 14 gives 12, 6 gives 6, and 12 gives 12.
-            int shift = (info.MemberCount == 6 || info.MemberCount == 12) ? 2 : 0;
+            int shift = (info.MemberCount == 6 || info.MemberCount == 12) ? possibleAddCount : 0;
             int available = info.MemberCount - possibleAddCount + shift;
 
             // Fields are read strictly in the order they were written, so any new field must be
